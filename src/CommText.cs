@@ -83,11 +83,11 @@ namespace CommText
 
             if (axMSComm1.PortOpen == true)
             {
-                toolStripStatusPortStatus.Text = "Start";
+                toolStripStatusProtStatus.Text = "Start";
             }
             else
             {
-                toolStripStatusPortStatus.Text = "Close";
+                toolStripStatusProtStatus.Text = "Close";
             }
         }
         /// <summary>
@@ -309,10 +309,9 @@ namespace CommText
                         {
                             arrayMeterName.Add(signalstrength);
                         }
-                        // In this branch a "TIM" line adds the Time name, not Work Timer.
-                        if (strArrayList[i].ToString().Contains("TIM") && arrayMeterName.Contains(time) == false && i != nIndex)
+                        if (strArrayList[i].ToString().Contains("TIM") && arrayMeterName.Contains(worktimer) == false && i != nIndex)
                         {
-                            arrayMeterName.Add(time);
+                            arrayMeterName.Add(worktimer);
                         }
                         if (strArrayList[i].ToString().Contains("TODAY") && arrayMeterName.Contains(todaytotalflow) == false && i != nIndex)
                         {
@@ -427,6 +426,7 @@ namespace CommText
                 {
                     dtData.Columns.Add(arrayMeterName[i].ToString());
                 }
+                dataGVData.DataSource = null;
                 dataGVData.DataSource = dtData;
                 //////////////////////////////////////////
                 //添加菜单显示参数
@@ -566,7 +566,7 @@ namespace CommText
                         }
                         if (strArrayList[i].ToString().Contains("TIM") && arrayMeterName.Contains(worktimer) == false && i != nIndex)
                         {
-                            arrayMeterName.Add(time);
+                            arrayMeterName.Add(worktimer);
                         }
                         if (strArrayList[i].ToString().Contains("TODAY") && arrayMeterName.Contains(todaytotalflow) == false && i != nIndex)
                         {
@@ -669,6 +669,7 @@ namespace CommText
                 {
                     dtData.Columns.Add(arrayMeterName[i].ToString());
                 }
+                dataGVData.DataSource = null;
                 dataGVData.DataSource = dtData;
                 ///////////////////////////////////////////
                 //添加菜单显示参数
@@ -695,15 +696,15 @@ namespace CommText
                 }
                 if (this.dtData.Columns.IndexOf(NET) == -1)
                 {
-                    checkCumulativeNetMeter.Enabled = false;
+                    checkNegativeCumulative.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(POS) == -1)
                 {
-                    checkPositiveCumulative.Enabled = false;
+                    checkCumulativeNetMeter.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(NEG) == -1)
                 {
-                    checkNegativeCumulative.Enabled = false;
+                    checkPositiveCumulative.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(signalstrength) == -1)
                 {
@@ -1155,9 +1156,9 @@ namespace CommText
             saveDialog.FileName = fileName;
             saveDialog.ShowDialog();
             saveFileName = saveDialog.FileName;
-            // A chosen file always has a full path with a drive colon. Cancel leaves the preset
-            // name, which is empty from the Excel button, so the method returns here.
-            if (saveFileName.IndexOf(":") < 0) return; //被点了取消
+            // A chosen file always has a full, rooted path. Cancel leaves the preset name, which
+            // is empty from the Excel button, so the method returns here.
+            if (!Path.IsPathRooted(saveFileName)) return; //被点了取消
             Excel.Application xlApp = new Excel.Application();
             if (xlApp == null)
             {
@@ -1316,6 +1317,7 @@ namespace CommText
             {
                 dtData.Columns.Add(todaytotalflow);
             }
+            dataGVData.DataSource = null;
             dataGVData.DataSource = dtData;
         }
         /// <summary>
@@ -1596,106 +1598,6 @@ namespace CommText
                             }
                             break;
                         case POS:
-                            if (strArrayList[j].ToString().Contains("NET:"))
-                            {
-                                strArrayList[j] = strArrayList[j].ToString().Remove(0, 4);
-                                strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
-                                int nIndex = strArrayList[j].ToString().IndexOf("x");
-                                int nLength = strArrayList[j].ToString().Length;
-                                string strTemp = "";
-                                strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
-                                strTemp = strTemp.Replace(" ", "");
-                                switch (strTemp)
-                                {
-                                    case ("")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        string zerostr = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int zeroi = Convert.ToInt32(zerostr);
-                                        double zerof = zeroi * Math.Pow(10, 0);
-                                        dr[i] = Convert.ToString(zerof);
-                                        break;
-                                    case ("E1")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E1", "");
-                                        string numstrE = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE = Convert.ToInt32(numstrE);
-                                        double numfE = numiE * Math.Pow(10, 1);
-                                        dr[i] = Convert.ToString(numfE);
-                                        break;
-                                    case ("E2")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E2", "");
-                                        string numstrE2 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE2 = Convert.ToInt32(numstrE2);
-                                        double numfE2 = numiE2 * Math.Pow(10, 2);
-                                        dr[i] = Convert.ToString(numfE2);
-                                        break;
-                                    case ("E3")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E3", "");
-                                        string numstrE3 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE3 = Convert.ToInt32(numstrE3);
-                                        double numfE3 = numiE3 * Math.Pow(10, 3);
-                                        dr[i] = Convert.ToString(numfE3);
-                                        break;
-                                    case ("E4")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E4", "");
-                                        string numstrE4 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE4 = Convert.ToInt32(numstrE4);
-                                        double numfE4 = numiE4 * Math.Pow(10, 4);
-                                        dr[i] = Convert.ToString(numfE4);
-                                        break;
-                                    case ("E-1")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-1", "");
-                                        string numstrE_1 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE_1 = Convert.ToInt32(numstrE_1);
-                                        double numfE_1 = numiE_1 * Math.Pow(10, -1);
-                                        dr[i] = Convert.ToString(numfE_1);
-                                        break;
-                                    case ("E-2")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-2", "");
-                                        string numstrE_2 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE_2 = Convert.ToInt32(numstrE_2);
-                                        double numfE_2 = numiE_2 * Math.Pow(10, -2);
-                                        dr[i] = Convert.ToString(numfE_2);
-                                        break;
-                                    case ("E-3")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-3", "");
-                                        string numstrE_3 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE_3 = Convert.ToInt32(numstrE_3);
-                                        double numfE_3 = numiE_3 * Math.Pow(10, -3);
-                                        dr[i] = Convert.ToString(numfE_3);
-                                        break;
-                                    case ("E-4")://如果x23格式时
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
-                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-4", "");
-                                        string numstrE_4 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
-                                        int numiE_4 = Convert.ToInt32(numstrE_4);
-                                        double numfE_4 = numiE_4 * Math.Pow(10, -4);
-                                        dr[i] = Convert.ToString(numfE_4);
-                                        break;
-                                }
-                                j++;
-                            }
-                            else
-                            {
-                                dr[i] = "";
-                            }
-                            break;
-                        case NEG:
                             if (strArrayList[j].ToString().Contains("POS:"))
                             {
                                 strArrayList[j] = strArrayList[j].ToString().Remove(0, 4);
@@ -1795,8 +1697,108 @@ namespace CommText
                                 dr[i] = "";
                             }
                             break;
-                        case NET:
+                        case NEG:
                             if (strArrayList[j].ToString().Contains("NEG:"))
+                            {
+                                strArrayList[j] = strArrayList[j].ToString().Remove(0, 4);
+                                strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
+                                int nIndex = strArrayList[j].ToString().IndexOf("x");
+                                int nLength = strArrayList[j].ToString().Length;
+                                string strTemp = "";
+                                strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
+                                strTemp = strTemp.Replace(" ", "");
+                                switch (strTemp)
+                                {
+                                    case ("")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        string zerostr = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int zeroi = Convert.ToInt32(zerostr);
+                                        double zerof = zeroi * Math.Pow(10, 0);
+                                        dr[i] = Convert.ToString(zerof);
+                                        break;
+                                    case ("E1")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E1", "");
+                                        string numstrE = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE = Convert.ToInt32(numstrE);
+                                        double numfE = numiE * Math.Pow(10, 1);
+                                        dr[i] = Convert.ToString(numfE);
+                                        break;
+                                    case ("E2")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E2", "");
+                                        string numstrE2 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE2 = Convert.ToInt32(numstrE2);
+                                        double numfE2 = numiE2 * Math.Pow(10, 2);
+                                        dr[i] = Convert.ToString(numfE2);
+                                        break;
+                                    case ("E3")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E3", "");
+                                        string numstrE3 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE3 = Convert.ToInt32(numstrE3);
+                                        double numfE3 = numiE3 * Math.Pow(10, 3);
+                                        dr[i] = Convert.ToString(numfE3);
+                                        break;
+                                    case ("E4")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E4", "");
+                                        string numstrE4 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE4 = Convert.ToInt32(numstrE4);
+                                        double numfE4 = numiE4 * Math.Pow(10, 4);
+                                        dr[i] = Convert.ToString(numfE4);
+                                        break;
+                                    case ("E-1")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-1", "");
+                                        string numstrE_1 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE_1 = Convert.ToInt32(numstrE_1);
+                                        double numfE_1 = numiE_1 * Math.Pow(10, -1);
+                                        dr[i] = Convert.ToString(numfE_1);
+                                        break;
+                                    case ("E-2")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-2", "");
+                                        string numstrE_2 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE_2 = Convert.ToInt32(numstrE_2);
+                                        double numfE_2 = numiE_2 * Math.Pow(10, -2);
+                                        dr[i] = Convert.ToString(numfE_2);
+                                        break;
+                                    case ("E-3")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-3", "");
+                                        string numstrE_3 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE_3 = Convert.ToInt32(numstrE_3);
+                                        double numfE_3 = numiE_3 * Math.Pow(10, -3);
+                                        dr[i] = Convert.ToString(numfE_3);
+                                        break;
+                                    case ("E-4")://如果x23格式时
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("x", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace(" ", "");
+                                        strArrayList[j] = strArrayList[j].ToString().Replace("E-4", "");
+                                        string numstrE_4 = strArrayList[j].ToString().Substring(0, strArrayList[j].ToString().Length);
+                                        int numiE_4 = Convert.ToInt32(numstrE_4);
+                                        double numfE_4 = numiE_4 * Math.Pow(10, -4);
+                                        dr[i] = Convert.ToString(numfE_4);
+                                        break;
+                                }
+                                j++;
+                            }
+                            else
+                            {
+                                dr[i] = "";
+                            }
+                            break;
+                        case NET:
+                            if (strArrayList[j].ToString().Contains("NET:"))
                             {
                                 strArrayList[j] = strArrayList[j].ToString().Remove(0, 4);
                                 strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
