@@ -1182,6 +1182,9 @@ namespace CommText
                 }
             }
             //写入数值
+            // Convert and Clear rebuild the grid's rows, so they are locked while the rows are read.
+            btnReadProtDev.Enabled = false;
+            btnClearData.Enabled = false;
             for (int r = 0; r < myDGV.Rows.Count; r++)
             {
                 for (int i = 0; i < myDGV.ColumnCount; i++)
@@ -1193,9 +1196,11 @@ namespace CommText
                 }
                 // The COM cell writes are slow. Pumping messages after each row keeps the window
                 // responsive, but it also lets other events, such as incoming serial data or
-                // button clicks, run in the middle of the export.
+                // other clicks, run in the middle of the export.
                 System.Windows.Forms.Application.DoEvents();
             }
+            btnReadProtDev.Enabled = true;
+            btnClearData.Enabled = true;
             worksheet.Columns.EntireColumn.AutoFit();//列宽自适应
             if (saveFileName != "")
             {
@@ -1209,6 +1214,8 @@ namespace CommText
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error！This File Have Been Open\n" + ex.Message);
+                    xlApp.Quit();
+                    return;
                 }
             }
             xlApp.Quit();
