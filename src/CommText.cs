@@ -437,7 +437,7 @@ namespace CommText
                 }
                 if (dtData.Columns.IndexOf(state) == -1)
                 {
-                    checkSystenState.Enabled = false;
+                    checkSystemState.Enabled = false;
                 }
                 if (dtData.Columns.IndexOf(window) == -1)
                 {
@@ -453,18 +453,15 @@ namespace CommText
                 }
                 if (dtData.Columns.IndexOf(POS) == -1)
                 {
-                    // The checkbox names differ from their columns. The pairing follows the
-                    // captions set in the designer: the box captioned POS controls POS, NEG
-                    // controls NEG, and NET controls NET.
-                    checkCumulativeNetMeter.Enabled = false;
+                    checkPositiveCumulative.Enabled = false;
                 }
                 if (dtData.Columns.IndexOf(NEG) == -1)
                 {
-                    checkPositiveCumulative.Enabled = false;
+                    checkNegativeCumulative.Enabled = false;
                 }
                 if (dtData.Columns.IndexOf(NET) == -1)
                 {
-                    checkNegativeCumulative.Enabled = false;
+                    checkCumulativeNetMeter.Enabled = false;
                 }
                 if (dtData.Columns.IndexOf(signalstrength) == -1)
                 {
@@ -680,7 +677,7 @@ namespace CommText
                 }
                 if (this.dtData.Columns.IndexOf(state) == -1)
                 {
-                    checkSystenState.Enabled = false;
+                    checkSystemState.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(window) == -1)
                 {
@@ -696,15 +693,15 @@ namespace CommText
                 }
                 if (this.dtData.Columns.IndexOf(NET) == -1)
                 {
-                    checkNegativeCumulative.Enabled = false;
+                    checkCumulativeNetMeter.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(POS) == -1)
                 {
-                    checkCumulativeNetMeter.Enabled = false;
+                    checkPositiveCumulative.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(NEG) == -1)
                 {
-                    checkPositiveCumulative.Enabled = false;
+                    checkNegativeCumulative.Enabled = false;
                 }
                 if (this.dtData.Columns.IndexOf(signalstrength) == -1)
                 {
@@ -1282,7 +1279,7 @@ namespace CommText
             {
                 dtData.Columns.Add(time);
             }
-            if (checkSystenState.Checked == true)
+            if (checkSystemState.Checked == true)
             {
                 dtData.Columns.Add(state);
             }
@@ -1298,17 +1295,15 @@ namespace CommText
             {
                 dtData.Columns.Add(velocity);
             }
-            // The box captioned POS controls the POS column. Its name does not match, but it pairs
-            // with the caption.
-            if (checkCumulativeNetMeter.Checked == true)
+            if (checkPositiveCumulative.Checked == true)
             {
                 dtData.Columns.Add(POS);
             }
-            if (checkPositiveCumulative.Checked == true)
+            if (checkNegativeCumulative.Checked == true)
             {
                 dtData.Columns.Add(NEG);
             }
-            if (checkNegativeCumulative.Checked == true)
+            if (checkCumulativeNetMeter.Checked == true)
             {
                 dtData.Columns.Add(NET);
             }
@@ -1346,9 +1341,9 @@ namespace CommText
             }
         }
 
-        private void checkSystenState_CheckStateChanged(object sender, EventArgs e)
+        private void checkSystemState_CheckStateChanged(object sender, EventArgs e)
         {
-            if (checkSystenState.Checked == false)
+            if (checkSystemState.Checked == false)
             {
                 int nIndex = dtData.Columns.IndexOf(state);
                 dataGVData.Columns[nIndex].Visible = false;
@@ -1402,30 +1397,16 @@ namespace CommText
             }
         }
 
-        private void checkCumulativeNetMeter_CheckStateChanged(object sender, EventArgs e)
-        {
-            if (checkCumulativeNetMeter.Checked == false)
-            {
-                int nIndex = dtData.Columns.IndexOf(POS);
-                dataGVData.Columns[nIndex].Visible = false;
-            }
-            else
-            {
-                int nIndex = dtData.Columns.IndexOf(POS);
-                dataGVData.Columns[nIndex].Visible = true;
-            }
-        }
-
         private void checkPositiveCumulative_CheckStateChanged(object sender, EventArgs e)
         {
             if (checkPositiveCumulative.Checked == false)
             {
-                int nIndex = dtData.Columns.IndexOf(NEG);
+                int nIndex = dtData.Columns.IndexOf(POS);
                 dataGVData.Columns[nIndex].Visible = false;
             }
             else
             {
-                int nIndex = dtData.Columns.IndexOf(NEG);
+                int nIndex = dtData.Columns.IndexOf(POS);
                 dataGVData.Columns[nIndex].Visible = true;
             }
         }
@@ -1433,6 +1414,20 @@ namespace CommText
         private void checkNegativeCumulative_CheckStateChanged(object sender, EventArgs e)
         {
             if (checkNegativeCumulative.Checked == false)
+            {
+                int nIndex = dtData.Columns.IndexOf(NEG);
+                dataGVData.Columns[nIndex].Visible = false;
+            }
+            else
+            {
+                int nIndex = dtData.Columns.IndexOf(NEG);
+                dataGVData.Columns[nIndex].Visible = true;
+            }
+        }
+
+        private void checkCumulativeNetMeter_CheckStateChanged(object sender, EventArgs e)
+        {
+            if (checkCumulativeNetMeter.Checked == false)
             {
                 int nIndex = dtData.Columns.IndexOf(NET);
                 dataGVData.Columns[nIndex].Visible = false;
@@ -1496,20 +1491,20 @@ namespace CommText
         {
             checkTime.Enabled = true;
             this.checkTime.Checked = true;
-            checkSystenState.Enabled = true;
-            this.checkSystenState.Checked = true;
+            checkSystemState.Enabled = true;
+            this.checkSystemState.Checked = true;
             checkCurrentWindow.Enabled = true;
             this.checkCurrentWindow.Checked = true;
             checkFlow.Enabled = true;
             this.checkFlow.Checked = true;
             checkVel.Enabled = true;
             this.checkVel.Checked = true;
-            checkCumulativeNetMeter.Enabled = true;
-            this.checkCumulativeNetMeter.Checked = true;
             checkPositiveCumulative.Enabled = true;
             this.checkPositiveCumulative.Checked = true;
             checkNegativeCumulative.Enabled = true;
             this.checkNegativeCumulative.Checked = true;
+            checkCumulativeNetMeter.Enabled = true;
+            this.checkCumulativeNetMeter.Checked = true;
             checkSignalQuality.Enabled = true;
             this.checkSignalQuality.Checked = true;
             checkWorkTime.Enabled = true;
@@ -1990,13 +1985,13 @@ namespace CommText
         private System.Windows.Forms.CheckBox checkTodayCumulativeFlow;
         private System.Windows.Forms.CheckBox checkWorkTime;
         private System.Windows.Forms.CheckBox checkSignalQuality;
+        private System.Windows.Forms.CheckBox checkCumulativeNetMeter;
         private System.Windows.Forms.CheckBox checkNegativeCumulative;
         private System.Windows.Forms.CheckBox checkPositiveCumulative;
-        private System.Windows.Forms.CheckBox checkCumulativeNetMeter;
         private System.Windows.Forms.CheckBox checkVel;
         private System.Windows.Forms.CheckBox checkFlow;
         private System.Windows.Forms.CheckBox checkCurrentWindow;
-        private System.Windows.Forms.CheckBox checkSystenState;
+        private System.Windows.Forms.CheckBox checkSystemState;
         private System.Windows.Forms.CheckBox checkTime;
         private System.Windows.Forms.Button btnClearData;
         private System.Windows.Forms.StatusStrip statusStrip1;
@@ -2041,13 +2036,13 @@ namespace CommText
             this.checkTodayCumulativeFlow = new System.Windows.Forms.CheckBox();
             this.checkWorkTime = new System.Windows.Forms.CheckBox();
             this.checkSignalQuality = new System.Windows.Forms.CheckBox();
+            this.checkCumulativeNetMeter = new System.Windows.Forms.CheckBox();
             this.checkNegativeCumulative = new System.Windows.Forms.CheckBox();
             this.checkPositiveCumulative = new System.Windows.Forms.CheckBox();
-            this.checkCumulativeNetMeter = new System.Windows.Forms.CheckBox();
             this.checkVel = new System.Windows.Forms.CheckBox();
             this.checkFlow = new System.Windows.Forms.CheckBox();
             this.checkCurrentWindow = new System.Windows.Forms.CheckBox();
-            this.checkSystenState = new System.Windows.Forms.CheckBox();
+            this.checkSystemState = new System.Windows.Forms.CheckBox();
             this.checkTime = new System.Windows.Forms.CheckBox();
             this.btnClearData = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -2315,13 +2310,13 @@ namespace CommText
             this.groupBox4.Controls.Add(this.checkTodayCumulativeFlow);
             this.groupBox4.Controls.Add(this.checkWorkTime);
             this.groupBox4.Controls.Add(this.checkSignalQuality);
+            this.groupBox4.Controls.Add(this.checkCumulativeNetMeter);
             this.groupBox4.Controls.Add(this.checkNegativeCumulative);
             this.groupBox4.Controls.Add(this.checkPositiveCumulative);
-            this.groupBox4.Controls.Add(this.checkCumulativeNetMeter);
             this.groupBox4.Controls.Add(this.checkVel);
             this.groupBox4.Controls.Add(this.checkFlow);
             this.groupBox4.Controls.Add(this.checkCurrentWindow);
-            this.groupBox4.Controls.Add(this.checkSystenState);
+            this.groupBox4.Controls.Add(this.checkSystemState);
             this.groupBox4.Controls.Add(this.checkTime);
             this.groupBox4.Location = new System.Drawing.Point(466, 12);
             this.groupBox4.Name = "groupBox4";
@@ -2369,16 +2364,29 @@ namespace CommText
             this.checkSignalQuality.UseVisualStyleBackColor = true;
             this.checkSignalQuality.CheckStateChanged += new System.EventHandler(this.checkSignalQuality_CheckStateChanged);
             // 
+            // checkCumulativeNetMeter
+            // 
+            this.checkCumulativeNetMeter.AutoSize = true;
+            this.checkCumulativeNetMeter.Checked = true;
+            this.checkCumulativeNetMeter.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkCumulativeNetMeter.Location = new System.Drawing.Point(262, 41);
+            this.checkCumulativeNetMeter.Name = "checkCumulativeNetMeter";
+            this.checkCumulativeNetMeter.Size = new System.Drawing.Size(42, 16);
+            this.checkCumulativeNetMeter.TabIndex = 7;
+            this.checkCumulativeNetMeter.Text = "NET";
+            this.checkCumulativeNetMeter.UseVisualStyleBackColor = true;
+            this.checkCumulativeNetMeter.CheckStateChanged += new System.EventHandler(this.checkCumulativeNetMeter_CheckStateChanged);
+            // 
             // checkNegativeCumulative
             // 
             this.checkNegativeCumulative.AutoSize = true;
             this.checkNegativeCumulative.Checked = true;
             this.checkNegativeCumulative.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkNegativeCumulative.Location = new System.Drawing.Point(262, 41);
+            this.checkNegativeCumulative.Location = new System.Drawing.Point(178, 41);
             this.checkNegativeCumulative.Name = "checkNegativeCumulative";
             this.checkNegativeCumulative.Size = new System.Drawing.Size(42, 16);
-            this.checkNegativeCumulative.TabIndex = 7;
-            this.checkNegativeCumulative.Text = "NET";
+            this.checkNegativeCumulative.TabIndex = 6;
+            this.checkNegativeCumulative.Text = "NEG";
             this.checkNegativeCumulative.UseVisualStyleBackColor = true;
             this.checkNegativeCumulative.CheckStateChanged += new System.EventHandler(this.checkNegativeCumulative_CheckStateChanged);
             // 
@@ -2387,26 +2395,13 @@ namespace CommText
             this.checkPositiveCumulative.AutoSize = true;
             this.checkPositiveCumulative.Checked = true;
             this.checkPositiveCumulative.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkPositiveCumulative.Location = new System.Drawing.Point(178, 41);
+            this.checkPositiveCumulative.Location = new System.Drawing.Point(93, 40);
             this.checkPositiveCumulative.Name = "checkPositiveCumulative";
             this.checkPositiveCumulative.Size = new System.Drawing.Size(42, 16);
-            this.checkPositiveCumulative.TabIndex = 6;
-            this.checkPositiveCumulative.Text = "NEG";
+            this.checkPositiveCumulative.TabIndex = 5;
+            this.checkPositiveCumulative.Text = "POS";
             this.checkPositiveCumulative.UseVisualStyleBackColor = true;
             this.checkPositiveCumulative.CheckStateChanged += new System.EventHandler(this.checkPositiveCumulative_CheckStateChanged);
-            // 
-            // checkCumulativeNetMeter
-            // 
-            this.checkCumulativeNetMeter.AutoSize = true;
-            this.checkCumulativeNetMeter.Checked = true;
-            this.checkCumulativeNetMeter.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkCumulativeNetMeter.Location = new System.Drawing.Point(93, 40);
-            this.checkCumulativeNetMeter.Name = "checkCumulativeNetMeter";
-            this.checkCumulativeNetMeter.Size = new System.Drawing.Size(42, 16);
-            this.checkCumulativeNetMeter.TabIndex = 5;
-            this.checkCumulativeNetMeter.Text = "POS";
-            this.checkCumulativeNetMeter.UseVisualStyleBackColor = true;
-            this.checkCumulativeNetMeter.CheckStateChanged += new System.EventHandler(this.checkCumulativeNetMeter_CheckStateChanged);
             // 
             // checkVel
             // 
@@ -2448,18 +2443,18 @@ namespace CommText
             this.checkCurrentWindow.UseVisualStyleBackColor = true;
             this.checkCurrentWindow.CheckStateChanged += new System.EventHandler(this.checkCurrentWindow_CheckStateChanged);
             // 
-            // checkSystenState
+            // checkSystemState
             // 
-            this.checkSystenState.AutoSize = true;
-            this.checkSystenState.Checked = true;
-            this.checkSystenState.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkSystenState.Location = new System.Drawing.Point(93, 16);
-            this.checkSystenState.Name = "checkSystenState";
-            this.checkSystenState.Size = new System.Drawing.Size(54, 16);
-            this.checkSystenState.TabIndex = 1;
-            this.checkSystenState.Text = "State";
-            this.checkSystenState.UseVisualStyleBackColor = true;
-            this.checkSystenState.CheckStateChanged += new System.EventHandler(this.checkSystenState_CheckStateChanged);
+            this.checkSystemState.AutoSize = true;
+            this.checkSystemState.Checked = true;
+            this.checkSystemState.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkSystemState.Location = new System.Drawing.Point(93, 16);
+            this.checkSystemState.Name = "checkSystemState";
+            this.checkSystemState.Size = new System.Drawing.Size(54, 16);
+            this.checkSystemState.TabIndex = 1;
+            this.checkSystemState.Text = "State";
+            this.checkSystemState.UseVisualStyleBackColor = true;
+            this.checkSystemState.CheckStateChanged += new System.EventHandler(this.checkSystemState_CheckStateChanged);
             // 
             // checkTime
             // 

@@ -13,7 +13,7 @@ namespace CommText.Tests
         private static readonly string[] eleven = { "Time", "Work Status", "Window", "Flow Rate(m3)", "Velocity(m/s)", "POS Totalizer(m3)", "NEG Totalizer(m3)", "NET Totalizer(m3)", "Signal Strength", "Work Timer", "Today's total flow" };
         private static readonly string[] plainHeaders = { "Time", "Work Status", "Flow Rate(m3)", "Velocity(m/s)", "NET Totalizer(m3)", "POS Totalizer(m3)", "NEG Totalizer(m3)", "Signal Strength", "Work Timer", "Today's total flow" };
         private static readonly string[] buttons = { "btnReadProtDev", "btnExcel", "btnClearData" };
-        private static readonly string[] boxes = { "checkTime", "checkSystenState", "checkCurrentWindow", "checkFlow", "checkVel", "checkCumulativeNetMeter", "checkPositiveCumulative", "checkNegativeCumulative", "checkSignalQuality", "checkWorkTime", "checkTodayCumulativeFlow" };
+        private static readonly string[] boxes = { "checkTime", "checkSystemState", "checkCurrentWindow", "checkFlow", "checkVel", "checkPositiveCumulative", "checkNegativeCumulative", "checkCumulativeNetMeter", "checkSignalQuality", "checkWorkTime", "checkTodayCumulativeFlow" };
 
         private static int Lamp(Window w)
         {
@@ -119,7 +119,7 @@ namespace CommText.Tests
             {
                 w.ReceiveFile(Window.Sample("sample-window.txt"));
                 w.Click("btnReadProtDev");
-                CheckBox neg = w.Get<CheckBox>("checkPositiveCumulative");
+                CheckBox neg = w.Get<CheckBox>("checkNegativeCumulative");
                 Assert.Equal("NEG", neg.Text);
                 neg.CheckState = CheckState.Unchecked;
                 Assert.Equal(new[] { "NEG Totalizer(m3)" }, w.Grid.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.HeaderText));
@@ -166,10 +166,10 @@ namespace CommText.Tests
             {
                 w.Receive("12-12-13 10:00:00\nSYS:  *R\nNET:  12345xE-2\nNEG:  -11111xE-2\n");
                 w.Click("btnReadProtDev");
-                Assert.False(w.Get<CheckBox>("checkCumulativeNetMeter").Enabled);
-                Assert.Equal("POS", w.Get<CheckBox>("checkCumulativeNetMeter").Text);
-                Assert.True(w.Get<CheckBox>("checkPositiveCumulative").Enabled);
+                Assert.False(w.Get<CheckBox>("checkPositiveCumulative").Enabled);
+                Assert.Equal("POS", w.Get<CheckBox>("checkPositiveCumulative").Text);
                 Assert.True(w.Get<CheckBox>("checkNegativeCumulative").Enabled);
+                Assert.True(w.Get<CheckBox>("checkCumulativeNetMeter").Enabled);
             }
         }
 
@@ -180,7 +180,7 @@ namespace CommText.Tests
             {
                 w.ReceiveFile(Window.Sample("sample-plain.txt"));
                 w.Click("btnReadProtDev");
-                w.Get<CheckBox>("checkPositiveCumulative").CheckState = CheckState.Unchecked;
+                w.Get<CheckBox>("checkNegativeCumulative").CheckState = CheckState.Unchecked;
                 string file = Path.Combine(w.Folder, "flow.xls");
                 w.Answer(dialog => Window.SaveAs(dialog, file));
                 w.Click("btnExcel");
