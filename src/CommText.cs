@@ -58,7 +58,7 @@ namespace CommText
             // Windows 窗体设计器支持所必需的
             //
             InitializeComponent();
-            InitFromControl();
+            InitFormControl();
             InitFlowControllerTableHead();
         }
 
@@ -73,13 +73,13 @@ namespace CommText
         /// These are the default serial settings: COM1, 9600 baud (the third baud item), no parity,
         /// 8 data bits and 1 stop bit. The indexes depend on the item order set in the designer.
         /// </summary>
-        private void InitFromControl()
+        private void InitFormControl()
         {
-            ComboBoxSelectProt.SelectedIndex = 0;
+            comboBoxSelectPort.SelectedIndex = 0;
             comboBoxBaudRate.SelectedIndex = 2;
             comboBoxCheckBit.SelectedIndex = 0;
             comboBoxDataBit.SelectedIndex = 0;
-            comboBoxPorttBit.SelectedIndex = 0;
+            comboBoxStopBit.SelectedIndex = 0;
 
             if (axMSComm1.PortOpen == true)
             {
@@ -119,13 +119,13 @@ namespace CommText
         {
             // All the boxes are DropDownList, so the text is always one of the designer items.
             // Every port item starts with three letters followed by the number.
-            String strSelectPortValue = ComboBoxSelectProt.Text.Trim().Remove(0, 3);
+            String strSelectPortValue = comboBoxSelectPort.Text.Trim().Remove(0, 3);
             String strBaudRateValue = comboBoxBaudRate.Text.Trim();
             String strCheckBitValue = comboBoxCheckBit.Text.Trim().Remove(1);
             String strDataBitValue = comboBoxDataBit.Text.Trim();
-            String strPortBitValue = comboBoxPorttBit.Text.Trim();
+            String strStopBitValue = comboBoxStopBit.Text.Trim();
             axMSComm1.CommPort = Convert.ToInt16(strSelectPortValue);
-            axMSComm1.Settings = String.Concat(new String[] { strBaudRateValue, ",", strCheckBitValue, ",", strDataBitValue, ",", strPortBitValue });
+            axMSComm1.Settings = String.Concat(new String[] { strBaudRateValue, ",", strCheckBitValue, ",", strDataBitValue, ",", strStopBitValue });
         }
         private void btnReadProtDev_Click(object sender, EventArgs e)
         {
@@ -1966,7 +1966,7 @@ namespace CommText
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox comboBoxBaudRate;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.ComboBox ComboBoxSelectProt;
+        private System.Windows.Forms.ComboBox comboBoxSelectPort;
         private AxMSCommLib.AxMSComm axMSComm1;
         private System.Windows.Forms.Button btnReadProtDev;
         private System.Windows.Forms.Label label5;
@@ -1974,7 +1974,7 @@ namespace CommText
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.ComboBox comboBoxCheckBit;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.ComboBox comboBoxPorttBit;
+        private System.Windows.Forms.ComboBox comboBoxStopBit;
         private System.Windows.Forms.DataGridView dataGVData;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button btnOpenPort;
@@ -2003,7 +2003,7 @@ namespace CommText
         private System.Windows.Forms.Timer timer1;
 
         /// <summary>
-        /// InitFromControl relies on the combo item order set here for its SelectedIndex defaults.
+        /// InitFormControl relies on the combo item order set here for its SelectedIndex defaults.
         /// InitMSCommProperties relies on the port items having three letters before the number and
         /// on the first letters N, O and E of the parity items. The one-second timer and the OnComm
         /// handler are also wired here.
@@ -2016,7 +2016,7 @@ namespace CommText
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnOpenPort = new System.Windows.Forms.Button();
-            this.comboBoxPorttBit = new System.Windows.Forms.ComboBox();
+            this.comboBoxStopBit = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.comboBoxDataBit = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
@@ -2024,7 +2024,7 @@ namespace CommText
             this.label3 = new System.Windows.Forms.Label();
             this.comboBoxBaudRate = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.ComboBoxSelectProt = new System.Windows.Forms.ComboBox();
+            this.comboBoxSelectPort = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.btnReadProtDev = new System.Windows.Forms.Button();
             this.dataGVData = new System.Windows.Forms.DataGridView();
@@ -2066,7 +2066,7 @@ namespace CommText
             // 
             this.groupBox1.Controls.Add(this.pictureBox1);
             this.groupBox1.Controls.Add(this.btnOpenPort);
-            this.groupBox1.Controls.Add(this.comboBoxPorttBit);
+            this.groupBox1.Controls.Add(this.comboBoxStopBit);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.comboBoxDataBit);
             this.groupBox1.Controls.Add(this.label4);
@@ -2074,7 +2074,7 @@ namespace CommText
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.comboBoxBaudRate);
             this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.ComboBoxSelectProt);
+            this.groupBox1.Controls.Add(this.comboBoxSelectPort);
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
@@ -2103,17 +2103,17 @@ namespace CommText
             this.btnOpenPort.UseVisualStyleBackColor = true;
             this.btnOpenPort.Click += new System.EventHandler(this.btnOpenPort_Click);
             // 
-            // comboBoxPorttBit
+            // comboBoxStopBit
             // 
-            this.comboBoxPorttBit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPorttBit.FormattingEnabled = true;
-            this.comboBoxPorttBit.Items.AddRange(new object[] {
+            this.comboBoxStopBit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxStopBit.FormattingEnabled = true;
+            this.comboBoxStopBit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.comboBoxPorttBit.Location = new System.Drawing.Point(228, 46);
-            this.comboBoxPorttBit.Name = "comboBoxPorttBit";
-            this.comboBoxPorttBit.Size = new System.Drawing.Size(71, 20);
-            this.comboBoxPorttBit.TabIndex = 9;
+            this.comboBoxStopBit.Location = new System.Drawing.Point(228, 46);
+            this.comboBoxStopBit.Name = "comboBoxStopBit";
+            this.comboBoxStopBit.Size = new System.Drawing.Size(71, 20);
+            this.comboBoxStopBit.TabIndex = 9;
             // 
             // label5
             // 
@@ -2194,21 +2194,21 @@ namespace CommText
             this.label2.TabIndex = 2;
             this.label2.Text = "Baud Rate:";
             // 
-            // ComboBoxSelectProt
+            // comboBoxSelectPort
             // 
-            this.ComboBoxSelectProt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ComboBoxSelectProt.FormattingEnabled = true;
-            this.ComboBoxSelectProt.Items.AddRange(new object[] {
+            this.comboBoxSelectPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxSelectPort.FormattingEnabled = true;
+            this.comboBoxSelectPort.Items.AddRange(new object[] {
             "COM1",
             "COM2",
             "COM3",
             "COM4",
             "COM5",
             "COM6"});
-            this.ComboBoxSelectProt.Location = new System.Drawing.Point(73, 14);
-            this.ComboBoxSelectProt.Name = "ComboBoxSelectProt";
-            this.ComboBoxSelectProt.Size = new System.Drawing.Size(85, 20);
-            this.ComboBoxSelectProt.TabIndex = 1;
+            this.comboBoxSelectPort.Location = new System.Drawing.Point(73, 14);
+            this.comboBoxSelectPort.Name = "comboBoxSelectPort";
+            this.comboBoxSelectPort.Size = new System.Drawing.Size(85, 20);
+            this.comboBoxSelectPort.TabIndex = 1;
             // 
             // label1
             // 

@@ -30,7 +30,7 @@ namespace CommText.Tests
         {
             using (Window w = new Window())
             {
-                string[] combos = { "ComboBoxSelectProt", "comboBoxBaudRate", "comboBoxCheckBit", "comboBoxDataBit", "comboBoxPorttBit" };
+                string[] combos = { "comboBoxSelectPort", "comboBoxBaudRate", "comboBoxCheckBit", "comboBoxDataBit", "comboBoxStopBit" };
                 Assert.Equal(new[] { "COM1", "9600", "NONE", "8", "1" }, combos.Select(n => w.Get<ComboBox>(n).Text));
                 Assert.Equal(eleven, w.Headers());
                 Assert.All(buttons, b => Assert.False(w.Get<Button>(b).Enabled));
@@ -61,7 +61,7 @@ namespace CommText.Tests
         {
             using (Window w = new Window())
             {
-                w.Get<ComboBox>("ComboBoxSelectProt").SelectedItem = "COM4";
+                w.Get<ComboBox>("comboBoxSelectPort").SelectedItem = "COM4";
                 w.Click("btnOpenPort");
                 Assert.Equal(new[] { "Serial Port Error!" }, w.Messages);
                 Assert.Equal("Start", w.Get<Button>("btnOpenPort").Text);
