@@ -127,7 +127,7 @@ namespace CommText
             axMSComm1.CommPort = Convert.ToInt16(strSelectPortValue);
             axMSComm1.Settings = String.Concat(new String[] { strBaudRateValue, ",", strCheckBitValue, ",", strDataBitValue, ",", strStopBitValue });
         }
-        private void btnReadProtDev_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
 
             //清空保存数据集合
@@ -1180,7 +1180,7 @@ namespace CommText
             }
             //写入数值
             // Convert and Clear rebuild the grid's rows, so they are locked while the rows are read.
-            btnReadProtDev.Enabled = false;
+            btnConvert.Enabled = false;
             btnClearData.Enabled = false;
             for (int r = 0; r < myDGV.Rows.Count; r++)
             {
@@ -1196,7 +1196,7 @@ namespace CommText
                 // other clicks, run in the middle of the export.
                 System.Windows.Forms.Application.DoEvents();
             }
-            btnReadProtDev.Enabled = true;
+            btnConvert.Enabled = true;
             btnClearData.Enabled = true;
             worksheet.Columns.EntireColumn.AutoFit();//列宽自适应
             if (saveFileName != "")
@@ -1520,7 +1520,7 @@ namespace CommText
             dtData.Rows.Clear();
             InitFlowControllerTableHead();
             // The buttons stay disabled until new data arrives and the timer unlocks them.
-            btnReadProtDev.Enabled = false;
+            btnConvert.Enabled = false;
             btnExcel.Enabled = false;
             this.btnClearData.Enabled = false;
         }
@@ -1535,14 +1535,14 @@ namespace CommText
             if (axMSComm1.InBufferCount == 0 && dataGVData.RowCount == 0)
             {
                 timer1.Enabled = false;
-                btnReadProtDev.Enabled = true;
+                btnConvert.Enabled = true;
                 btnExcel.Enabled = true;
                 btnClearData.Enabled = true;
             }
         }
         /// <summary>
         /// This builds rows for the print-window text, using the same walking rule as the row loop
-        /// in btnReadProtDev_Click. The current line is consumed only when it carries the column's
+        /// in btnConvert_Click. The current line is consumed only when it carries the column's
         /// tag, and the loop's j++ skips the separator after each record. nBeginIndex is the first
         /// entry after the leading blank.
         /// </summary>
@@ -1968,7 +1968,7 @@ namespace CommText
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox comboBoxSelectPort;
         private AxMSCommLib.AxMSComm axMSComm1;
-        private System.Windows.Forms.Button btnReadProtDev;
+        private System.Windows.Forms.Button btnConvert;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox comboBoxDataBit;
         private System.Windows.Forms.Label label4;
@@ -2026,7 +2026,7 @@ namespace CommText
             this.label2 = new System.Windows.Forms.Label();
             this.comboBoxSelectPort = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnReadProtDev = new System.Windows.Forms.Button();
+            this.btnConvert = new System.Windows.Forms.Button();
             this.dataGVData = new System.Windows.Forms.DataGridView();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.textBox1 = new System.Windows.Forms.TextBox();
@@ -2219,17 +2219,17 @@ namespace CommText
             this.label1.TabIndex = 0;
             this.label1.Text = "SelectPort:";
             // 
-            // btnReadProtDev
+            // btnConvert
             // 
-            this.btnReadProtDev.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnReadProtDev.Enabled = false;
-            this.btnReadProtDev.Location = new System.Drawing.Point(744, 457);
-            this.btnReadProtDev.Name = "btnReadProtDev";
-            this.btnReadProtDev.Size = new System.Drawing.Size(71, 23);
-            this.btnReadProtDev.TabIndex = 2;
-            this.btnReadProtDev.Text = "Convert";
-            this.btnReadProtDev.UseVisualStyleBackColor = true;
-            this.btnReadProtDev.Click += new System.EventHandler(this.btnReadProtDev_Click);
+            this.btnConvert.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnConvert.Enabled = false;
+            this.btnConvert.Location = new System.Drawing.Point(744, 457);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(71, 23);
+            this.btnConvert.TabIndex = 2;
+            this.btnConvert.Text = "Convert";
+            this.btnConvert.UseVisualStyleBackColor = true;
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             // 
             // dataGVData
             // 
@@ -2542,7 +2542,7 @@ namespace CommText
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.btnExcel);
             this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.btnReadProtDev);
+            this.Controls.Add(this.btnConvert);
             this.Controls.Add(this.axMSComm1);
             this.Controls.Add(this.groupBox1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

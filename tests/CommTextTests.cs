@@ -12,7 +12,7 @@ namespace CommText.Tests
     {
         private static readonly string[] eleven = { "Time", "Work Status", "Window", "Flow Rate(m3)", "Velocity(m/s)", "POS Totalizer(m3)", "NEG Totalizer(m3)", "NET Totalizer(m3)", "Signal Strength", "Work Timer", "Today's total flow" };
         private static readonly string[] plainHeaders = { "Time", "Work Status", "Flow Rate(m3)", "Velocity(m/s)", "NET Totalizer(m3)", "POS Totalizer(m3)", "NEG Totalizer(m3)", "Signal Strength", "Work Timer", "Today's total flow" };
-        private static readonly string[] buttons = { "btnReadProtDev", "btnExcel", "btnClearData" };
+        private static readonly string[] buttons = { "btnConvert", "btnExcel", "btnClearData" };
         private static readonly string[] boxes = { "checkTime", "checkSystemState", "checkCurrentWindow", "checkFlow", "checkVel", "checkPositiveCumulative", "checkNegativeCumulative", "checkCumulativeNetMeter", "checkSignalQuality", "checkWorkTime", "checkTodayCumulativeFlow" };
 
         private static int Lamp(Window w)
@@ -87,7 +87,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-plain.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 Assert.Equal(plainHeaders, w.Headers());
                 Assert.Equal(2, w.Grid.RowCount);
                 Assert.Equal(new[] { "12-12-13 10:00:00", "*R", "  1.234", "  0.567", "123.45", "234.56", "-111.11", "UP:03.0,DN:03.0,Q=78", "TIM:00001234", "  12.3" }, w.Row(0));
@@ -103,7 +103,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-window.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 Assert.Equal(eleven, w.Headers());
                 Assert.Equal(2, w.Grid.RowCount);
                 Assert.Equal(new[] { "12-12-13 10:00:00", "*R", "Flow 1.234m3/hNET x12345m3", "  1.234", "  0.567", "234.56", "-111.11", "123.45", "UP:03.0,DN:03.0,Q=78", "TIM:00001234", "  12.3" }, w.Row(0));
@@ -118,7 +118,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-window.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 CheckBox neg = w.Get<CheckBox>("checkNegativeCumulative");
                 Assert.Equal("NEG", neg.Text);
                 neg.CheckState = CheckState.Unchecked;
@@ -134,7 +134,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-plain.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 w.Get<CheckBox>("checkFlow").CheckState = CheckState.Unchecked;
                 w.Click("btnClearData");
                 Assert.Equal("", w.Get<TextBox>("textBox1").Text);
@@ -152,7 +152,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.Receive("12-12-13 10:00:00\nSYS:  *R\nNET:  1xE2\nPOS:  3xE4\nNEG:  -5xE-1\n\n12-12-13 10:01:00\nSYS:  *R\nNET:  5xE-3\nPOS:  5xE-4\nNEG:  5xE5\n");
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 Assert.Equal(new[] { "Time", "Work Status", "NET Totalizer(m3)", "POS Totalizer(m3)", "NEG Totalizer(m3)" }, w.Headers());
                 Assert.Equal(new[] { "12-12-13 10:00:00", "*R", "100", "30000", "-0.5" }, w.Row(0));
                 Assert.Equal(new[] { "12-12-13 10:01:00", "*R", "0.005", "0.0005", "" }, w.Row(1));
@@ -165,7 +165,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.Receive("12-12-13 10:00:00\nSYS:  *R\nNET:  12345xE-2\nNEG:  -11111xE-2\n");
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 Assert.False(w.Get<CheckBox>("checkPositiveCumulative").Enabled);
                 Assert.Equal("POS", w.Get<CheckBox>("checkPositiveCumulative").Text);
                 Assert.True(w.Get<CheckBox>("checkNegativeCumulative").Enabled);
@@ -179,7 +179,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-plain.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 w.Get<CheckBox>("checkNegativeCumulative").CheckState = CheckState.Unchecked;
                 string file = Path.Combine(w.Folder, "flow.xls");
                 w.Answer(dialog => Window.SaveAs(dialog, file));
@@ -204,7 +204,7 @@ namespace CommText.Tests
             using (Window w = new Window())
             {
                 w.ReceiveFile(Window.Sample("sample-plain.txt"));
-                w.Click("btnReadProtDev");
+                w.Click("btnConvert");
                 w.Answer(Window.Cancel);
                 w.Click("btnExcel");
                 Assert.Empty(w.Messages);

@@ -81,7 +81,7 @@ namespace CommText.Tests
         {
             Click("btnOpenPort");
             Meter("print " + file);
-            Assert.True(Until(() => Get<Button>("btnReadProtDev").Enabled, 3));
+            Assert.True(Until(() => Get<Button>("btnConvert").Enabled, 3));
         }
 
         public static string Sample(string name)
