@@ -133,7 +133,7 @@ namespace CommText
             //清空保存数据集合
             strArrayList = new ArrayList();//保存原始的数据
             arrayMeterName = new ArrayList();//整理初始数据之后保存的参数名称
-            ArrayList oferwarrayMeterName = new ArrayList();
+            ArrayList orderedArrayMeterName = new ArrayList();
             strRecordArray = null;
             dtData.Columns.Clear();
             dtData.Rows.Clear();
@@ -327,7 +327,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == time)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -335,7 +335,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == state)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -343,7 +343,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == window)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -351,7 +351,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == flowrate)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -359,7 +359,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == velocity)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -367,7 +367,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == POS)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -375,7 +375,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == NEG)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -383,7 +383,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == NET)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -391,7 +391,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == signalstrength)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -399,7 +399,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == worktimer)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -407,16 +407,16 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == todaytotalflow)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
                 // The ordered names replace the scan results. Only the names that were found are
                 // kept.
                 arrayMeterName.Clear();
-                for (int i = 0; i < oferwarrayMeterName.Count; i++)
+                for (int i = 0; i < orderedArrayMeterName.Count; i++)
                 {
-                    arrayMeterName.Add(oferwarrayMeterName[i].ToString());
+                    arrayMeterName.Add(orderedArrayMeterName[i].ToString());
                 }
                 // Rows were already cleared above. Clearing the columns again lets the new set
                 // start empty, and rebinding makes the grid regenerate its columns.
@@ -577,7 +577,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == time)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -585,7 +585,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == state)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -593,7 +593,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == flowrate)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -601,7 +601,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == velocity)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -609,7 +609,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == NET)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -617,7 +617,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == POS)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -625,7 +625,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == NEG)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -633,7 +633,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == signalstrength)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -641,7 +641,7 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == worktimer)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
@@ -649,14 +649,14 @@ namespace CommText
                 {
                     if (arrayMeterName[i].ToString() == todaytotalflow)
                     {
-                        oferwarrayMeterName.Add(arrayMeterName[i].ToString());
+                        orderedArrayMeterName.Add(arrayMeterName[i].ToString());
                         break;
                     }
                 }
                 arrayMeterName.Clear();
-                for (int i = 0; i < oferwarrayMeterName.Count; i++)
+                for (int i = 0; i < orderedArrayMeterName.Count; i++)
                 {
-                    arrayMeterName.Add(oferwarrayMeterName[i].ToString());
+                    arrayMeterName.Add(orderedArrayMeterName[i].ToString());
                 }
                 this.dtData.Columns.Clear();
                 /////////////////////////////////////////////
