@@ -125,7 +125,7 @@ namespace CommText
             String strDataBitValue = comboBoxDataBit.Text.Trim();
             String strStopBitValue = comboBoxStopBit.Text.Trim();
             axMSComm1.CommPort = Convert.ToInt16(strSelectPortValue);
-            axMSComm1.Settings = String.Concat(new String[] { strBaudRateValue, ",", strCheckBitValue, ",", strDataBitValue, ",", strStopBitValue });
+            axMSComm1.Settings = strBaudRateValue + "," + strCheckBitValue + "," + strDataBitValue + "," + strStopBitValue;
         }
         private void btnConvert_Click(object sender, EventArgs e)
         {
@@ -172,9 +172,9 @@ namespace CommText
                     // lines such as "NET:" and "NEG:" contain 'E', so they are never taken as
                     // times, even when they carry a '-' and a ':'. "PRN:" lines are excluded
                     // explicitly.
-                    if (strRecordArray[i].ToString().Contains("-") == true && strRecordArray[i].ToString().Contains("E") == false && strRecordArray[i].ToString().Contains(":") == true && strRecordArray[i].ToString().Contains("PRN:") == false)
+                    if (strRecordArray[i].Contains("-") == true && strRecordArray[i].Contains("E") == false && strRecordArray[i].Contains(":") == true && strRecordArray[i].Contains("PRN:") == false)
                     {
-                        strArrayList.Add(strRecordArray[i].ToString());
+                        strArrayList.Add(strRecordArray[i]);
                         // The line after a time stamp is expected to be the "SYS:" status line.
                         // When it is not, nothing else is gathered and that line is added by the
                         // Add at the bottom of the loop.
@@ -794,14 +794,13 @@ namespace CommText
                                     strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                     int nXIndex = strArrayList[j].ToString().IndexOf("x");
                                     int nLength = strArrayList[j].ToString().Length;
-                                    string strTemp = "";
                                     // This is the text after the first 'x', with spaces removed
                                     // below, that selects the scale. Worked example: " 12345xE-2"
                                     // gives suffix "E-2". The digits 12345 are parsed and
                                     // multiplied by 0.01 to give 123.45. A bare "12345x" gives
                                     // suffix "" and the value 12345. With no 'x', IndexOf is -1
                                     // and the whole string becomes the suffix.
-                                    strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
+                                    string strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
                                     strTemp = strTemp.Replace(" ", "");
                                     // Only "", E1 to E4 and E-1 to E-4 are handled. Any other
                                     // suffix matches no case, so the cell stays DBNull while j
@@ -913,8 +912,7 @@ namespace CommText
                                     strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                     int nXIndex = strArrayList[j].ToString().IndexOf("x");
                                     int nLength = strArrayList[j].ToString().Length;
-                                    string strTemp = "";
-                                    strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
+                                    string strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
                                     strTemp = strTemp.Replace(" ", "");
                                     switch (strTemp)
                                     {
@@ -1014,8 +1012,7 @@ namespace CommText
                                     strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                     int nXIndex = strArrayList[j].ToString().IndexOf("x");
                                     int nLength = strArrayList[j].ToString().Length;
-                                    string strTemp = "";
-                                    strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
+                                    string strTemp = strArrayList[j].ToString().Substring(nXIndex + 1, nLength - 1 - nXIndex);
                                     strTemp = strTemp.Replace(" ", "");
                                     switch (strTemp)
                                     {
@@ -1233,7 +1230,7 @@ namespace CommText
                 {
                     axMSComm1.PortOpen = false;
                     btnOpenPort.Text = "Start";
-                    pictureBox1.Image = (System.Drawing.Image)Properties.Resources.GRAPHITE;
+                    pictureBox1.Image = Properties.Resources.GRAPHITE;
                     toolStripStatusProtStatus.Text = "Start";
                 }
                 else
@@ -1261,7 +1258,7 @@ namespace CommText
             if (axMSComm1.PortOpen == true)
             {
                 btnOpenPort.Text = "Close";
-                pictureBox1.Image = (System.Drawing.Image)Properties.Resources.CRIMSON;
+                pictureBox1.Image = Properties.Resources.CRIMSON;
                 toolStripStatusProtStatus.Text = "CLose";
             }
         }
@@ -1606,8 +1603,7 @@ namespace CommText
                                 strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                 int nIndex = strArrayList[j].ToString().IndexOf("x");
                                 int nLength = strArrayList[j].ToString().Length;
-                                string strTemp = "";
-                                strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
+                                string strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
                                 strTemp = strTemp.Replace(" ", "");
                                 switch (strTemp)
                                 {
@@ -1706,8 +1702,7 @@ namespace CommText
                                 strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                 int nIndex = strArrayList[j].ToString().IndexOf("x");
                                 int nLength = strArrayList[j].ToString().Length;
-                                string strTemp = "";
-                                strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
+                                string strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
                                 strTemp = strTemp.Replace(" ", "");
                                 switch (strTemp)
                                 {
@@ -1806,8 +1801,7 @@ namespace CommText
                                 strArrayList[j] = strArrayList[j].ToString().Replace("m", "");
                                 int nIndex = strArrayList[j].ToString().IndexOf("x");
                                 int nLength = strArrayList[j].ToString().Length;
-                                string strTemp = "";
-                                strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
+                                string strTemp = strArrayList[j].ToString().Substring(nIndex + 1, nLength - 1 - nIndex);
                                 strTemp = strTemp.Replace(" ", "");
                                 switch (strTemp)
                                 {
